@@ -228,7 +228,7 @@ public class HomeScreenUI : MonoBehaviour {
 		SoundManager.instance.OnClick ();
 
 		if (playerProfileTextBox.GetComponent<UIInput>().enabled == false)
-				AdManager.instance.ShowInterstitial ();
+				cameraMain.GetComponent<GoogleMobileAdsDemoScript> ().ShowInterstitial ();
 
 		// to update and restore 
 		if(playerName.text!="Not Available!" && playerName.text != "Type your name here!")

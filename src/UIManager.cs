@@ -214,6 +214,10 @@ public class UIManager : MonoBehaviour {
 				queAnsPanel.gameObject.SetActive(true);
 				QuestionAndAnswersManager.queNo++;
 				QuestionAndAnswersManager.instance.loadTheGun();
+				opt1.parent.GetComponent<Collider>().enabled = true;
+				opt2.parent.GetComponent<Collider>().enabled = true;
+				opt3.parent.GetComponent<Collider>().enabled = true;
+				opt4.parent.GetComponent<Collider>().enabled = true;
 				queAnsPanel.alpha = 1f;
 
 			}
@@ -241,6 +245,7 @@ public class UIManager : MonoBehaviour {
 	{
 		Camera mainCamera = cameraMain;
 		mainCamera.GetComponent<GoogleMobileAdsDemoScript> ().ShowInterstitial ();
+		Application.LoadLevel(Application.loadedLevel);
 
 	}
 
