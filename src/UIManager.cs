@@ -67,6 +67,7 @@ public class UIManager : MonoBehaviour {
 	void Start()
 	{
 		questionNumber = 0;
+		is5050Used = isAudUsed = isPhoneUsed = isChangeQueUsed = false;
 
 		Screen.sleepTimeout = 0;
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
@@ -79,9 +80,7 @@ public class UIManager : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// GetKey is true on every frame the key is held, so this branch repeats while Escape is
-		// down.
-		if(Input.GetKey(KeyCode.Escape) && !HomeScreenUI.instance.homeSprite.gameObject.activeSelf)
+		if(Input.GetKeyDown(KeyCode.Escape) && !HomeScreenUI.instance.homeSprite.gameObject.activeSelf)
 		{
 			requestNo = 15;
 			requestString.text = "Are you sure ? you want to leave the game ?";
@@ -192,6 +191,8 @@ public class UIManager : MonoBehaviour {
 				instance.victoryPriceSprite.text = "₹ 7,00,00,000";
 				CheckForTrueOrFalse.priceMoney = 70000000;
 				CheckForTrueOrFalse.instance.moneyString = "7,00,00,000";
+				PlayerPrefs.SetString("highScore",CheckForTrueOrFalse.instance.moneyString);
+				PlayerPrefs.SetInt("highScoreInt",(int)CheckForTrueOrFalse.priceMoney);
 				CheckForTrueOrFalse.instance.setProfile ();
 			}
 			else

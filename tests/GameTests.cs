@@ -19,7 +19,6 @@ public class GameTests
 	public GameTests()
 	{
 		PlayerPrefs.DeleteAll();
-		UIManager.is5050Used = UIManager.isAudUsed = UIManager.isPhoneUsed = UIManager.isChangeQueUsed = false;
 		Console.SetOut(screen);
 		Program.Build();
 	}
@@ -128,6 +127,9 @@ public class GameTests
 	[Fact]
 	public void AWrongAnswerWithANewBestSavesTheScoreAndTheName()
 	{
+		Run("start", "poll", "yes");
+		Answer(false);
+		Run("next");
 		PlayRounds(2);
 		Run("5050", "yes");
 		Answer(false);
@@ -154,6 +156,10 @@ public class GameTests
 		Assert.Equal("₹ 7,00,00,000", ui.victoryPriceSprite.text);
 		Run("type Ravi", "profileback");
 		Assert.True(HomeIsBack());
+		Assert.Equal("7,00,00,000", PlayerPrefs.GetString("highScore"));
+		PlayRounds(1);
+		Answer(false);
+		Run("next");
 		Assert.Equal("7,00,00,000", PlayerPrefs.GetString("highScore"));
 	}
 

@@ -95,6 +95,14 @@ namespace UnityEngine
 		{
 			return key == heldKey;
 		}
+
+		/// <summary>
+		/// The example holds each key for one frame, the frame that it goes down in.
+		/// </summary>
+		public static bool GetKeyDown(KeyCode key)
+		{
+			return key == heldKey;
+		}
 	}
 
 	public static class Screen
