@@ -43,7 +43,7 @@ public class HomeScreenUI : MonoBehaviour {
 			audioToggle2.value=false;
 		}
 
-       Invoke("ShowBanner",(float)1.0f);
+       Invoke("ShowBanner",1.0f);
 	}
 
 	void ShowBanner()
@@ -124,7 +124,7 @@ public class HomeScreenUI : MonoBehaviour {
 		{
 			// At 60 fps timer grows about 0.05 per frame, so the animation lasts roughly 20
 			// frames, a third of a second.
-			timer+=(float)3.0*Time.deltaTime;
+			timer+=3.0f*Time.deltaTime;
 			targetPane.transform.localScale=Vector3.Lerp(targetPane.transform.localScale,newPos,timer);  
 			yield return 0;
 		}
@@ -149,7 +149,7 @@ public class HomeScreenUI : MonoBehaviour {
 	IEnumerator waitFor1Sec(UIPanel targetPane)
 	{
 
-	 yield return new WaitForSeconds((float)1.0f);
+	 yield return new WaitForSeconds(1.0f);
 
 		targetPane.gameObject.SetActive (false);
 

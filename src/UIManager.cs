@@ -244,8 +244,7 @@ public class UIManager : MonoBehaviour {
 
 	public void loadInterstitial()
 	{
-		Camera mainCamera = cameraMain;
-		mainCamera.GetComponent<GoogleMobileAdsDemoScript> ().ShowInterstitial ();
+		cameraMain.GetComponent<GoogleMobileAdsDemoScript> ().ShowInterstitial ();
 		Application.LoadLevel(Application.loadedLevel);
 
 	}
