@@ -112,10 +112,10 @@ public class HomeScreenUI : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Eases the panel's scale toward newPos. Lerp starts from the current scale each frame with a
-	/// growing t, so motion slows near the end, and t reaching 1 lands exactly on newPos.
+	/// Eases the panel's scale toward newScale. Lerp starts from the current scale each frame with a
+	/// growing t, so motion slows near the end, and t reaching 1 lands exactly on newScale.
 	/// </summary>
-	IEnumerator optPane(UIPanel targetPane,Vector3 newPos)
+	IEnumerator optPane(UIPanel targetPane,Vector3 newScale)
 	{
 		float timer = 0.0f;
 		
@@ -125,7 +125,7 @@ public class HomeScreenUI : MonoBehaviour {
 			// At 60 fps timer grows about 0.05 per frame, so the animation lasts roughly 20
 			// frames, a third of a second.
 			timer+=3.0f*Time.deltaTime;
-			targetPane.transform.localScale=Vector3.Lerp(targetPane.transform.localScale,newPos,timer);  
+			targetPane.transform.localScale=Vector3.Lerp(targetPane.transform.localScale,newScale,timer);  
 			yield return 0;
 		}
 
