@@ -97,7 +97,7 @@ public class HomeScreenUI : MonoBehaviour {
 		SoundManager.instance.OnLifeLine ();
 		SoundManager.instance.onStartGame();
 		mainPanel.gameObject.SetActive(true);
-		QuestionAndAnswersManager.instance.loadTheGun();
+		QuestionAndAnswersManager.instance.loadQuestion();
 		homeSprite.gameObject.SetActive(false);
 	}
 

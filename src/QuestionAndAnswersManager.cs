@@ -62,7 +62,7 @@ public class QuestionAndAnswersManager : MonoBehaviour {
 	/// Picks a random row from the bank slice for round queNo, then copies its seven columns into
 	/// the UI. A queNo outside 1 to 15 matches no case, so row 0 is loaded with the previous prize.
 	/// </summary>
-	public void loadTheGun()
+	public void loadQuestion()
 	{
 	
 		int queArrayToLoad = 0;

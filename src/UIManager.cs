@@ -214,7 +214,7 @@ public class UIManager : MonoBehaviour {
 				descriptionSprite.gameObject.SetActive(false);
 				queAnsPanel.gameObject.SetActive(true);
 				QuestionAndAnswersManager.queNo++;
-				QuestionAndAnswersManager.instance.loadTheGun();
+				QuestionAndAnswersManager.instance.loadQuestion();
 				opt1.parent.GetComponent<Collider>().enabled = true;
 				opt2.parent.GetComponent<Collider>().enabled = true;
 				opt3.parent.GetComponent<Collider>().enabled = true;
@@ -440,7 +440,7 @@ public class UIManager : MonoBehaviour {
 		lifeChangeQue.enabled = false;
 		// The new question refills all four labels, so any colliders turned off by fifty-fifty are
 		// turned back on.
-		QuestionAndAnswersManager.instance.loadTheGun();
+		QuestionAndAnswersManager.instance.loadQuestion();
 		opt1.parent.GetComponent<Collider>().enabled = true;
 		opt2.parent.GetComponent<Collider>().enabled = true;
 		opt3.parent.GetComponent<Collider>().enabled = true;
