@@ -101,7 +101,7 @@ namespace UnityEngine
 		/// </summary>
 		public static bool GetKeyDown(KeyCode key)
 		{
-			return key == heldKey;
+			return GetKey(key);
 		}
 	}
 
